@@ -1,0 +1,9 @@
+namespace JalteTor
+{
+    public enum CameraSetting
+    {
+        INVALID = 0,
+        FOV,
+        WINDOW_SIZE,
+    }
+}

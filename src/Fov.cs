@@ -1,0 +1,10 @@
+namespace JalteTor
+{
+    public enum Fov
+    {
+        INVALID = 0,
+        NARROW,
+        MEDIUM,
+        WIDE,
+    }
+}

@@ -1,0 +1,10 @@
+namespace JalteTor
+{
+    public enum WindowSize
+    {
+        INVALID = 0,
+        SMALL,
+        MEDIUM,
+        LARGE,
+    }
+}
