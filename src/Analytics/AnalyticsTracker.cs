@@ -89,12 +89,12 @@ namespace JalteTor.Analytics
                 case (CameraSetting.FOV):
                 {
                     // Values that don't map to a Fov are reported as INVALID rather than skipped.
-                    strValue = ((Fov)EnumHelper.ConvertTo<Fov>(value, Fov.INVALID)).ToString();
+                    strValue = EnumHelper.ConvertTo<Fov>(value, Fov.INVALID).ToString();
                     break;
                 }
                 case (CameraSetting.WINDOW_SIZE):
                 {
-                    strValue = ((WindowSize)EnumHelper.ConvertTo<WindowSize>(value, WindowSize.INVALID)).ToString();
+                    strValue = EnumHelper.ConvertTo<WindowSize>(value, WindowSize.INVALID).ToString();
                     break;
                 }
             }
